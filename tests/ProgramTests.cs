@@ -48,6 +48,13 @@ namespace Tests
             Assert.Equal("No tak, 38.5 stopnia – lepiej idź do lekarza!" + NL
                 + "38.5 stopnia – jesteś zdrowy!" + NL
                 + "35.7 stopnia – jesteś zdrowy!" + NL, Run("CheckTemperature"));
+            // A reading with only a temperature falls between the default limits.
+            var output = new StringWriter();
+            Console.SetOut(output);
+            Assembly.Load("CheckTemperature").GetType("CheckTemperature.Program").InvokeMember("CheckTemperature",
+                BindingFlags.InvokeMethod | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.OptionalParamBinding,
+                null, null, new object[] { 36.6 });
+            Assert.Equal("36.6 stopnia – jesteś zdrowy!" + NL, output.ToString());
         }
 
         [Fact]

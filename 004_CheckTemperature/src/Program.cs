@@ -4,7 +4,7 @@ namespace CheckTemperature
 {
     class Program
     {
-        static void CheckTemperature(double temp, double tooHigh = 37.5, double tooLow = 95.8)
+        static void CheckTemperature(double temp, double tooHigh = 37.5, double tooLow = 35.8)
         {
             // Both limits are exclusive, so a reading equal to either limit gets the doctor
             // message.
@@ -17,7 +17,7 @@ namespace CheckTemperature
 
         static void Main(string[] args)
         {
-            CheckTemperature(38.5, 37.5, 95.8);
+            CheckTemperature(38.5, 37.5, 35.8);
             // 38.5 lies strictly between 38.1 and 39.2, so this reading prints the healthy
             // message.
             CheckTemperature(38.5, 39.2, 38.1);
